@@ -6,7 +6,7 @@ public class SceneLoader2 : MonoBehaviour
     {
         // Loads by build index, so reordering scenes in the build settings changes where this
         // goes.
-        Application.LoadLevel(1);
+        Application.LoadLevel(level);
     }
 
 }
