@@ -1,14 +1,18 @@
 using UnityEngine;
+#if UNITY_EDITOR
 using UnityEditor;
+#endif
 using UnityEngine.SceneManagement;
 
 
 public class Loader : MonoBehaviour
 {
+#if UNITY_EDITOR
     public void LoadScene(SceneAsset scene)
     {
         Load(scene.name);
     }
+#endif
 
     public void Quit()
     {

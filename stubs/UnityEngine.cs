@@ -223,7 +223,10 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.UIElements { }
 
+// The editor's own types: only in the editor, not in a player build.
+#if UNITY_EDITOR
 namespace UnityEditor
 {
     public class SceneAsset : UnityEngine.Object { }
 }
+#endif
